@@ -91,4 +91,13 @@ namespace Pilot.Shared.Messages
       [JsonProperty(PropertyName = "status")]
       public string Status { get; set; } = "error";
    }
+
+   public enum ServiceStatusCode
+   {
+      Ok,
+      BadRequest,
+      Unauthorized,
+      NotFound,
+      ServerError
+   }
 }

@@ -56,4 +56,11 @@ namespace Pilot.Shared.Messages
       
       public DateTime AccessExpires { get; set; }
    }
+
+   public enum TokenError
+   {
+      None,
+      Invalid,
+      Expired
+   }
 }

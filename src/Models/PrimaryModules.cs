@@ -72,4 +72,17 @@ namespace Pilot.Shared.Models
             return String.Join(" | ", list);
         }
     }
+
+    /// <summary>
+    /// Numbered like PrimaryModules, one flag per picking-client area.
+    /// </summary>
+    [Flags]
+    public enum SecondaryModules
+    {
+        SalesOrderPickingMod = 1 << 1,
+        BlendPickingMod = 1 << 2,
+        PalletLocationMod = 1 << 3,
+        ShipmentLoadingMod = 1 << 4,
+        InventoriesMod = 1 << 5
+    }
 }

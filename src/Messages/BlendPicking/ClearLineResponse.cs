@@ -28,4 +28,11 @@ namespace Pilot.Shared.Messages.BlendPicking
     public ClearLineAction ClearAction { get; set; }
 
   }
+
+  public enum ClearLineAction
+  {
+    None,
+    Cleared,
+    Reduced
+  }
 }

@@ -28,4 +28,10 @@ namespace Pilot.Shared.Messages.BlendPicking
     public string Message { get; set; }
     public BlendConfirmStatus Status { get; set; }
   }
+
+  public enum BlendConfirmStatus
+  {
+    Confirmed,
+    Partial
+  }
 }

@@ -28,4 +28,10 @@ namespace Pilot.Shared.Messages.BlendPicking
     public RemoveScanAction ClearAction { get; set; }
 
   }
+
+  public enum RemoveScanAction
+  {
+    None,
+    Removed
+  }
 }

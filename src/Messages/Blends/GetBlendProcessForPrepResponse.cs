@@ -39,4 +39,10 @@ namespace Pilot.Shared.Messages.Blends
     public bool Success { get; set; }
     public GetBlendProcessError Error { get; set; }
   }
+
+  public enum GetBlendProcessError
+  {
+    None,
+    NotFound
+  }
 }

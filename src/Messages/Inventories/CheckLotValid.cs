@@ -71,4 +71,12 @@ namespace Pilot.Shared.Messages.Inventories
     public string Message { get; set; }
     public object ErrorDetails { get; set; }
   }
+
+  public enum CheckLotValidErrorCode
+  {
+    None,
+    LotNotFound,
+    WrongItem,
+    InsufficientQuantity
+  }
 }

@@ -64,4 +64,11 @@ namespace Pilot.Shared.Messages.SalesOrderPicking
 
       public ClearResult ClearAction { get; set; }
    }
+
+   public enum ClearResult
+   {
+      None,
+      Cleared,
+      Reduced
+   }
 }

@@ -44,4 +44,10 @@ namespace Pilot.Shared.Messages.SalesOrderPicking
 
       public OrderConfirmStatus Status { get; set; }
    }
+
+   public enum OrderConfirmStatus
+   {
+      Confirmed,
+      Partial
+   }
 }

@@ -66,4 +66,11 @@ namespace Pilot.Shared.Messages.SalesOrderPicking
 
       public LinePickScanWarning Warning { get; set; }
    }
+
+   public enum LineChange
+   {
+      None,
+      Added,
+      Split
+   }
 }

@@ -83,4 +83,12 @@ namespace Pilot.Shared.Models.SalesOrders
     {
         public string Id { get; set; }
     }
+
+    [Flags]
+    public enum SalesOrderStatuses
+    {
+        None = 0,
+        Voided = 1 << 0,
+        Finalized = 1 << 1
+    }
 }

@@ -1,0 +1,9 @@
+namespace Pilot.Shared.Messages
+{
+   public enum LinePickScanWarning
+   {
+      None,
+      OverQuantity,
+      PreexistingScan
+   }
+}

@@ -1,0 +1,9 @@
+namespace Pilot.Shared.Messages
+{
+   public enum Validity
+   {
+      Valid,
+      NotFound,
+      Invalid
+   }
+}

@@ -1,0 +1,9 @@
+namespace Pilot.Shared.Models.SalesOrders
+{
+    public enum SalesOrderWebResponse
+    {
+        None,
+        OrderId,
+        FullOrder
+    }
+}
