@@ -5,6 +5,6 @@ namespace Pilot.Shared.Models
         public string Apl { get; set; }
         public PrimaryModules MainModules { get; set; }
         public SecondaryModules SecondaryModules { get; set; }
-        public Privileges[] Privs { get; } = new Privileges[32];
+        public Privileges[] Privs { get; set; } = new Privileges[32];
     }
 }

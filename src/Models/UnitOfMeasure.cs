@@ -100,6 +100,7 @@ namespace Pilot.Shared.Models
                     return UomCategory.Unit;
 
                 case UnitOfMeasure.Grams:
+                case UnitOfMeasure.Ounces:
                 case UnitOfMeasure.Kilograms:
                 case UnitOfMeasure.Pounds:
                 case UnitOfMeasure.Tons:
@@ -177,9 +178,9 @@ namespace Pilot.Shared.Models
             Encoding.ASCII.GetBytes("G"),
             Encoding.ASCII.GetBytes("S"),
             Encoding.ASCII.GetBytes("M"),
-            Encoding.ASCII.GetBytes("X"),
-            Encoding.ASCII.GetBytes("C"),
             Encoding.ASCII.GetBytes("Z"),
+            Encoding.ASCII.GetBytes("C"),
+            Encoding.ASCII.GetBytes("X"),
             Encoding.ASCII.GetBytes("U"),
             Encoding.ASCII.GetBytes("E"),
             Encoding.ASCII.GetBytes("A"),
