@@ -28,7 +28,7 @@ namespace Pilot.Shared.Models
         public FacilityLocation(string name, List<FacilityLocation> childLocations)
         {
             Name = name;
-            ChildLocations = childLocations;
+            ChildLocations = childLocations ?? new List<FacilityLocation>();
         }
 
         [JsonIgnore]
