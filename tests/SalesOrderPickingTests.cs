@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Pilot.Shared.Messages;
 using Pilot.Shared.Messages.SalesOrderPicking;
 using Pilot.Shared.Models;
 using Xunit;
@@ -42,6 +43,27 @@ namespace Pilot.Shared.Tests
             Assert.IsType<Packaging.IndividualPackaging>(backLot.Packaging);
             Assert.Equal(Packaging.Individual(25, "kg"), backLot.Packaging);
             Assert.Equal("B2", backLot.Bin);
+        }
+
+        [Fact]
+        public void PickingAnswersKeepTheirValuesThroughJson()
+        {
+            var scan = Json.RoundTrip(new LinePickScanResponse(true, 2.5m, LineChange.Split, "over", LinePickScanWarning.OverQuantity));
+            Assert.Equal(2.5m, scan.OverQuantity);
+            Assert.Equal(LineChange.Split, scan.LineChange);
+            Assert.Equal(LinePickScanWarning.OverQuantity, scan.Warning);
+            Assert.Equal("over", scan.Message);
+
+            var clear = Json.RoundTrip(new ClearLineResponse(ClearResult.Reduced));
+            Assert.True(clear.Success);
+            Assert.Equal(ClearResult.Reduced, clear.ClearAction);
+
+            var confirm = Json.RoundTrip(new ConfirmResponse(OrderConfirmStatus.Partial));
+            Assert.True(confirm.Success);
+            Assert.Equal(OrderConfirmStatus.Partial, confirm.Status);
+            var refused = Json.RoundTrip(new ConfirmResponse("locked"));
+            Assert.False(refused.Success);
+            Assert.Equal("locked", refused.Message);
         }
     }
 }
