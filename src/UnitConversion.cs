@@ -177,6 +177,7 @@ namespace Pilot.Shared
                 case "kg": return 2.20462262M;
                 case "lb": return 1.0M;
                 case "lbs": return 1.0M;
+                case "oz": return 0.0625M;
                 case "ton": return 2240M;
                 case "t": return 2240M;
                 default: return 1.0M;
@@ -191,6 +192,7 @@ namespace Pilot.Shared
                 case "kg": return 0.45359237M;
                 case "lb": return 1.0M;
                 case "lbs": return 1.0M;
+                case "oz": return 16M;
                 case "ton": return 0.00044643M;
                 case "t": return 0.00044643M;
                 default: return 1.0M;
@@ -318,6 +320,7 @@ namespace Pilot.Shared
                 UnitOfMeasure.Grams => 0.00220462M,
                 UnitOfMeasure.Kilograms => 2.20462M,
                 UnitOfMeasure.Pounds => 1.0M,
+                UnitOfMeasure.Ounces => 0.0625M,
                 UnitOfMeasure.Tons => 2000M,
                 _ => throw new System.ArgumentException("toUom is not a weight uom type"),
             };
@@ -327,6 +330,7 @@ namespace Pilot.Shared
                 UnitOfMeasure.Grams => 0.00220462M,
                 UnitOfMeasure.Kilograms => 2.20462M,
                 UnitOfMeasure.Pounds => 1.0M,
+                UnitOfMeasure.Ounces => 0.0625M,
                 UnitOfMeasure.Tons => 2000M,
                 _ => throw new System.ArgumentException("toUom is not a weight uom type"),
             };

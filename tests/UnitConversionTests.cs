@@ -42,6 +42,14 @@ namespace Pilot.Shared.Tests
         }
 
         [Fact]
+        public void OuncesConvertAsAWeight()
+        {
+            Assert.Equal(1m, UnitConversion.ConvertFromTo(16, UnitOfMeasure.Ounces, Packaging.Loose("oz"), UnitOfMeasure.Pounds, Packaging.Loose("lb")));
+            Assert.Equal(2m, UnitConversion.ConvertFromTo(1, UnitOfMeasure.Pounds, Packaging.Loose("lb"), UnitOfMeasure.Each, Packaging.Individual(8, "oz")));
+            Assert.Equal(0.0625m, UnitConversion.ConvertFromTo(1, "", UnitOfMeasure.Pounds, "", UnitOfMeasure.Ounces));
+        }
+
+        [Fact]
         public void ConversionsBetweenCategoriesThatDoNotJoinFail()
         {
             Assert.Throws<ArgumentException>(() => UnitConversion.ConvertFromTo(1, UnitOfMeasure.PerSeed, Packaging.Loose("lb"), UnitOfMeasure.Pounds, Packaging.Loose("lb")));
