@@ -178,8 +178,8 @@ namespace Pilot.Shared
                 case "lb": return 1.0M;
                 case "lbs": return 1.0M;
                 case "oz": return 0.0625M;
-                case "ton": return 2240M;
-                case "t": return 2240M;
+                case "ton": return 2000M;
+                case "t": return 2000M;
                 default: return 1.0M;
             }
         }
@@ -193,8 +193,8 @@ namespace Pilot.Shared
                 case "lb": return 1.0M;
                 case "lbs": return 1.0M;
                 case "oz": return 16M;
-                case "ton": return 0.00044643M;
-                case "t": return 0.00044643M;
+                case "ton": return 0.0005M;
+                case "t": return 0.0005M;
                 default: return 1.0M;
             }
         }

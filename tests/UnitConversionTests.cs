@@ -15,6 +15,7 @@ namespace Pilot.Shared.Tests
             Assert.Equal(150m, UnitConversion.ConvertFromTo(3, UnitOfMeasure.Unit, fiftyPoundCase, UnitOfMeasure.Each, Packaging.Individual(1, "lb")));
             Assert.Equal(75m, UnitConversion.ConvertFromTo(3, UnitOfMeasure.Unit, fiftyPoundCase, UnitOfMeasure.Each, Packaging.Individual(2, "lb")));
             Assert.Equal(2m, UnitConversion.ConvertFromTo(5, UnitOfMeasure.Unit, Packaging.Case(20, 1, "lb"), UnitOfMeasure.Unit, Packaging.Case(50, 1, "lb")));
+            Assert.Equal(2000m, UnitConversion.ConvertFromTo(1, UnitOfMeasure.Tons, Packaging.Loose("t"), UnitOfMeasure.Pounds, Packaging.Loose("lb")));
         }
 
         [Fact]
@@ -30,6 +31,7 @@ namespace Pilot.Shared.Tests
             Assert.Equal(poundsIn100Kg, UnitConversion.ConvertFromTo(20, UnitOfMeasure.Each, case10Kg, UnitOfMeasure.Pounds, pounds));
             Assert.Equal(4m, UnitConversion.ConvertFromWeightToUnitEaches(100, pounds, Packaging.Individual(25, "lb"), UnitOfMeasure.Each));
             Assert.Equal(100m, UnitConversion.ConvertFromUnitEachesToWeight(4, Packaging.Individual(25, "lb"), pounds, UnitOfMeasure.Each));
+            Assert.Equal(1m, UnitConversion.ConvertFromTo(2000, UnitOfMeasure.Pounds, pounds, UnitOfMeasure.Each, Packaging.Individual(1, "ton")));
         }
 
         [Fact]
