@@ -247,7 +247,7 @@ namespace Pilot.Shared.Models
 
             protected override int GetHashCodeInternal()
             {
-                return ItemCount.GetHashCode() ^ ItemWeight.GetHashCode() ^ ItemUnit.GetHashCode();
+                return ItemCount.GetHashCode() ^ ItemWeight.GetHashCode() ^ StringComparer.InvariantCultureIgnoreCase.GetHashCode(ItemUnit);
             }
 
             /// <summary>
@@ -348,7 +348,7 @@ namespace Pilot.Shared.Models
 
             protected override int GetHashCodeInternal()
             {
-                return ItemWeight.GetHashCode() ^ ItemUnit.GetHashCode();
+                return ItemWeight.GetHashCode() ^ StringComparer.InvariantCultureIgnoreCase.GetHashCode(ItemUnit);
             }
 
             /// <summary>
