@@ -188,7 +188,7 @@ namespace Pilot.Shared.Models
             /// </summary>
             public override decimal GetUnitCount(decimal eachQuantity)
             {
-                return eachQuantity / (decimal)ItemCount;
+                return eachQuantity / ItemCount;
             }
 
             public override string GetUnit()
